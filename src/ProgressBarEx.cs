@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-
+namespace Launcher {
 public class ProgressBarEx : ProgressBar
 {
     Color _fillColor = Color.Red;
@@ -50,4 +50,5 @@ public class ProgressBarEx : ProgressBar
 		rec.Height = rec.Height - 4;
 		e.Graphics.FillRectangle(brFill, 2, 2, rec.Width, rec.Height);
     }
+}
 }
