@@ -52,7 +52,7 @@ public class CHttpClient
 
 			try
 			{
-				var srv = hostT;
+				var srv = Environment.GetEnvironmentVariable("LAUNCHER_UPDATE_HOST") ?? hostT;   // адрес обновлений можно задать снаружи
 				var url = srv + "vert.txt";
 				Log.LogT("Req.Ver: {0}", url);
                 responseString = wc.DownloadString(url);
@@ -112,7 +112,7 @@ public class CHttpClient
 
             try
             {
-                var srv = hostT;
+                var srv = Environment.GetEnvironmentVariable("LAUNCHER_UPDATE_HOST") ?? hostT;   // адрес обновлений можно задать снаружи
 
                 var url = srv + "versionInfoT.rtf";
                 Log.LogT("Req.Info: {0}", url);
@@ -231,7 +231,8 @@ public class CHttpClient
         isWaitLogin = true;
     
         lgnClient = new System.Net.WebClient();
-        var url = string.Format("https://site.example/wp-json/vrapi/login?n={0}&p={1}", encLgn, encPwd); 
+        var site = Environment.GetEnvironmentVariable("LAUNCHER_LOGIN_HOST") ?? "https://site.example/";    // адрес сайта можно задать снаружи
+        var url = string.Format(site + "wp-json/vrapi/login?n={0}&p={1}", encLgn, encPwd); 
         Log.LogT("Login.REQ: {0}", encLgn);
         lgnClient.DownloadDataCompleted += LgnClient_DownloadDataCompleted;
 		lgnClient.DownloadDataAsync(new Uri(url));
