@@ -75,6 +75,8 @@ public class CTextBox : TextBox
 		BackColor = Color.Transparent;
 
         this.TextChanged += (UserControl2_OnTextChanged);
+        this.GotFocus += removePlaceHolder;
+        this.LostFocus += setPlaceholder;
     }
 
  

@@ -35,7 +35,7 @@ public class DXIO
 
         var resStr = iVal.ToString();
 
-        var pivot = 1;
+        Int64 pivot = 1;
         for (int i = 1; i < digitCount; ++i)
         {
             pivot *= 10;
