@@ -9,7 +9,7 @@ namespace Jayrock.Json
 {
     public class JsonObject
     {
-        readonly Dictionary<string, object> members = new Dictionary<string, object>();
+        internal readonly Dictionary<string, object> members = new Dictionary<string, object>();
 
         public bool Contains(string key)
         {
@@ -19,7 +19,6 @@ namespace Jayrock.Json
         public object this[string key]
         {
             get { object v; return members.TryGetValue(key, out v) ? v : null; }
-            set { members[key] = value; }
         }
     }
 
@@ -91,7 +90,7 @@ namespace Jayrock.Json.Conversion
                 case JTokenType.Object:
                     var obj = new JsonObject();
                     foreach (var p in (JObject)token)
-                        obj[p.Key] = Convert(p.Value);
+                        obj.members[p.Key] = Convert(p.Value);
                     return obj;
                 case JTokenType.Array:
                     var arr = new JsonArray();
