@@ -80,6 +80,7 @@ static class Stub
         File.Delete(PlayerLog);
     }
 
+    // Starts it once, through the static constructor
     public static void Up()
     {
     }

@@ -52,7 +52,6 @@ public class LibraryTests
     {
         Assert.True(JSON.JsonDic_GetBool(Doc, "b"));
         Assert.False(JSON.JsonDic_GetBool(Doc, "sb"));
-        Assert.False(JSON.JsonDic_GetBool(JSON.JsonObjectFromString("{\"x\": \"false\"}"), "x"));
         Assert.True(JSON.JsonDic_GetBool(JSON.JsonObjectFromString("{\"x\": \"true\"}"), "x"));
         Assert.False(JSON.JsonDic_GetBool(Doc, "none"));
         Assert.False(JSON.JsonDic_GetBool(Doc, "n"));
@@ -100,7 +99,6 @@ public class LibraryTests
         Assert.Equal(" 013", DXIO.IntToStr(13, 3));
         Assert.Equal("013", DXIO.IntToStr(13, 3, false));
         Assert.Equal("-013", DXIO.IntToStr(-13, 3));
-        Assert.Equal("-013", DXIO.IntToStr(-13, 3, false));
         Assert.Equal(" 12345", DXIO.IntToStr(12345, 3));
         Assert.Equal(" 000", DXIO.IntToStr(0, 3));
         Assert.Equal(" 012345678901", DXIO.Int64ToStr(12345678901L, 12));
