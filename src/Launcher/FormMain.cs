@@ -305,7 +305,6 @@ namespace Launcher {
                 case -1: MessageBox.Show("Unknown server reason", "Login error"); break;
                 case -2: MessageBox.Show("Empty response from server", "Login error"); break;
                 case -3: MessageBox.Show("The user role not received.", "Login error"); break;
-                case 0:
                 case 1:  MessageBox.Show("Incorrect user name or password", "Login error"); break;
                 case 5:
                     if (MessageBox.Show("Your account is inactive.\nTo activate your account please complete the SUBSCRIBE PAYMENT\nWant to visit the site?", "Login error", MessageBoxButtons.YesNo) == DialogResult.Yes) {
@@ -315,6 +314,7 @@ namespace Launcher {
 
                 case 6: MessageBox.Show("Uh-Oh! You account is locked!\nNo worries, we have sent you an email with unlocking instructions.", "You account is locked!", MessageBoxButtons.OK);
                     break;
+                case 0:  break;
                 case 2:  break;
                 default: MessageBox.Show("Unknown reason", "Login error"); break;
             }
