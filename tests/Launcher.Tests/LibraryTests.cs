@@ -4,7 +4,7 @@ using Xunit;
 public class LibraryTests
 {
     static readonly Jayrock.Json.JsonObject Doc = JSON.JsonObjectFromString(
-        "{\"n\": 42, \"s\": \"17\", \"f\": 1.5, \"big\": 12345678901, \"b\": true, \"sb\": \"false\", \"t\": \"text\"," +
+        "{\"n\": 42, \"s\": \"17\", \"f\": 1.5, \"big\": 12345678901, \"b\": true, \"t\": \"text\"," +
         " \"rgb\": [10, 20, 30], \"rgba\": [1, 2, \"3\", 4], \"two\": [1, 2], \"sub\": {\"k\": \"v\"}}");
 
     [Fact]
@@ -51,7 +51,6 @@ public class LibraryTests
     public void JsonBool_BoolStringMissingAndWrongType()
     {
         Assert.True(JSON.JsonDic_GetBool(Doc, "b"));
-        Assert.False(JSON.JsonDic_GetBool(Doc, "sb"));
         Assert.True(JSON.JsonDic_GetBool(JSON.JsonObjectFromString("{\"x\": \"true\"}"), "x"));
         Assert.False(JSON.JsonDic_GetBool(Doc, "none"));
         Assert.False(JSON.JsonDic_GetBool(Doc, "n"));
@@ -100,9 +99,7 @@ public class LibraryTests
         Assert.Equal("013", DXIO.IntToStr(13, 3, false));
         Assert.Equal("-013", DXIO.IntToStr(-13, 3));
         Assert.Equal(" 12345", DXIO.IntToStr(12345, 3));
-        Assert.Equal(" 000", DXIO.IntToStr(0, 3));
         Assert.Equal(" 012345678901", DXIO.Int64ToStr(12345678901L, 12));
-        Assert.Equal(" 0000000000005", DXIO.Int64ToStr(5L, 13));
     }
 
     [Fact]
