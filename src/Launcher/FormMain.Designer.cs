@@ -151,8 +151,8 @@ namespace Launcher {
             this.tbUserName.Size = new System.Drawing.Size(456, 29);
             this.tbUserName.TabIndex = 1;
             this.tbUserName.TabStop = false;
-            this.tbUserName.Text = "1234ASDvv";
-            this.tbUserName.Value = "1234ASDvv";
+            this.tbUserName.Text = "";
+            this.tbUserName.Value = "";
             // 
             // panel1
             // 
@@ -183,8 +183,8 @@ namespace Launcher {
             this.tbPassword.Size = new System.Drawing.Size(394, 22);
             this.tbPassword.TabIndex = 0;
             this.tbPassword.TabStop = false;
-            this.tbPassword.Text = "1234ASDvvv";
-            this.tbPassword.Value = "1234ASDvvv";
+            this.tbPassword.Text = "";
+            this.tbPassword.Value = "";
             // 
             // btn_Eye
             // 

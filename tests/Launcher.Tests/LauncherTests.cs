@@ -24,6 +24,7 @@ public class LauncherTests
             Assert.True(UI.Get<Button>(form, "btnFreeTour").Visible);
             Assert.False(UI.Get<Panel>(form, "panelPostInstall").Visible);
             Assert.Equal("v 1.0.0", UI.Get<Label>(form, "lblVersion").Text);
+            Assert.Equal("", UI.Get<TCTextBox>(form, "tbUserName").Text + UI.Get<TCTextBox>(form, "tbPassword").Text);     // no built-in account
         }
     }
 
