@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Security.Cryptography;
+using System.Text;
 using System.Web;
 using System.Windows.Forms;
 using Jayrock.Json;
@@ -124,7 +126,7 @@ namespace Launcher {
             RegistryKey regSoftware = Registry.CurrentUser.OpenSubKey("Software", true);
             RegistryKey reg = OpenKey(regSoftware, "CyneRex VRPLayer");
             tbUserName.Value = LoadVal(reg, "lastUserLng");
-            tbPassword.Value = LoadVal(reg, "lastUserPwd");
+            tbPassword.Value = Unprotect(LoadVal(reg, "lastUserPwd"));
 
             isHaveSaveLogin = !string.IsNullOrEmpty(tbUserName.Value) && !string.IsNullOrEmpty(tbPassword.Value);
 
@@ -332,7 +334,7 @@ namespace Launcher {
             RegistryKey regSoftware = Registry.CurrentUser.OpenSubKey("Software", true);
             RegistryKey reg = OpenKey(regSoftware, "CyneRex VRPLayer");
             SaveVal(reg, "lastUserLng", userLgn);
-            SaveVal(reg, "lastUserPwd", userPwd);
+            SaveVal(reg, "lastUserPwd", Protect(userPwd));
 
             if (web.isLoginned) {
                 StartVR();
@@ -354,6 +356,22 @@ namespace Launcher {
             string s = v as string;
 
             return s;
+        }
+
+        // Пароль хранится в реестре зашифрованным для текущего пользователя Windows
+        private string Protect(string val) {
+            if (val == null) return null;
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(val), null, DataProtectionScope.CurrentUser));
+        }
+
+        private string Unprotect(string val) {
+            if (val == null) return null;
+            try {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(val), null, DataProtectionScope.CurrentUser));
+            } catch (Exception ex) {
+                Log.LogW("Saved password not readable: {0}", ex.Message);    // сохранён открытым текстом или другим пользователем
+                return null;
+            }
         }
 
         private RegistryKey OpenKey(RegistryKey prn, string subKeyName) {

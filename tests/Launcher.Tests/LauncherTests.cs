@@ -106,7 +106,11 @@ public class LauncherTests
 
             var reg = Registry.CurrentUser.OpenSubKey("Software\\CyneRex VRPLayer");
             Assert.Equal("anna@example.com", reg.GetValue("lastUserLng"));
-            Assert.Equal("secret1", reg.GetValue("lastUserPwd"));
+            Assert.NotEqual("secret1", reg.GetValue("lastUserPwd"));      // not in plain text
+        }
+        using (var again = new FormMain())
+        {
+            Assert.Equal("secret1", UI.Get<TCTextBox>(again, "tbPassword").Value);
         }
     }
 
