@@ -232,13 +232,15 @@ public class CHttpClient
     
         lgnClient = new System.Net.WebClient();
         var site = Environment.GetEnvironmentVariable("LAUNCHER_LOGIN_HOST") ?? "https://site.example/";    // адрес сайта можно задать снаружи
-        var url = string.Format(site + "wp-json/vrapi/login?n={0}&p={1}", encLgn, encPwd); 
+        var url = site + "wp-json/vrapi/login";
+        var body = Encoding.ASCII.GetBytes(string.Format("n={0}&p={1}", encLgn, encPwd));    // логин и пароль в теле POST, не в адресе
         Log.LogT("Login.REQ: {0}", encLgn);
-        lgnClient.DownloadDataCompleted += LgnClient_DownloadDataCompleted;
-		lgnClient.DownloadDataAsync(new Uri(url));
+        lgnClient.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+        lgnClient.UploadDataCompleted += LgnClient_UploadDataCompleted;
+		lgnClient.UploadDataAsync(new Uri(url), "POST", body);
 	}
 
-    private void LgnClient_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
+    private void LgnClient_UploadDataCompleted(object sender, UploadDataCompletedEventArgs e)
     {
 		var isError = (e.Cancelled || e.Error != null || e.Result == null);
         var trResp = isError ? null : Encoding.UTF8.GetString(e.Result);

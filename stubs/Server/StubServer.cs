@@ -1,6 +1,6 @@
 // Stand-in for the launcher's two web servers, bound to 127.0.0.1:
 //  - the update folder: any other path answers the file of that name from WWW_FOLDER (404 when missing);
-//  - the site's login API: /wp-json/vrapi/login?n=<e-mail>&p=<password> answers {"status_code": N, "role": R}
+//  - the site's login API: a POST of the form n=<e-mail>&p=<password> to /wp-json/vrapi/login answers {"status_code": N, "role": R}
 //    from USERS_FILE, a line a user: "e-mail password state [role]", state active, inactive or locked.
 // Usage: mono StubServer.exe PORT WWW_FOLDER USERS_FILE
 using System;
@@ -8,6 +8,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Web;
 
 public static class StubServer
 {
@@ -45,7 +46,8 @@ public static class StubServer
             byte[] body = null;
             if (path.EndsWith("/wp-json/vrapi/login"))
             {
-                body = Encoding.UTF8.GetBytes(Login(usersFile, ctx.Request.QueryString["n"], ctx.Request.QueryString["p"]));
+                var form = HttpUtility.ParseQueryString(new StreamReader(ctx.Request.InputStream).ReadToEnd());
+                body = Encoding.UTF8.GetBytes(Login(usersFile, form["n"], form["p"]));
             }
             else
             {
