@@ -6,6 +6,7 @@ using System.IO;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Windows.Forms;
 using Jayrock.Json;
@@ -402,12 +403,18 @@ namespace Launcher {
         protected void StartVR() {
             string uargs;
             if (web.isLoginned) {
-                uargs = string.Format("lgn={0} pwd={1} rol={2}", web.userLogin, web.userPwd, web.userRole);
+                uargs = string.Format("lgn={0} pwd={1} rol={2}", QuoteArg(web.userLogin), QuoteArg(web.userPwd), web.userRole);
             } else {
                 uargs = "tour=YES";
             }
             Process.Start(playerPath, uargs);
             Close();
+        }
+
+        // Значение в кавычках, чтобы пробелы и кавычки не делили его на несколько аргументов
+        private static string QuoteArg(string val) {
+            val = Regex.Replace(val, "(\\\\*)\"", "$1$1\\\"");
+            return "\"" + Regex.Replace(val, "(\\\\+)$", "$1$1") + "\"";
         }
         #endregion
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e) {

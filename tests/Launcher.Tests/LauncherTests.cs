@@ -108,9 +108,16 @@ public class LauncherTests
             Assert.Equal("anna@example.com", reg.GetValue("lastUserLng"));
             Assert.NotEqual("secret1", reg.GetValue("lastUserPwd"));      // not in plain text
         }
-        using (var again = new FormMain())
+        using (var again = Started())
         {
             Assert.Equal("secret1", UI.Get<TCTextBox>(again, "tbPassword").Value);
+
+            again.web.isLoginned = true;                // a password with a space stays one argument
+            again.web.userLogin = "anna@example.com";
+            again.web.userPwd = "my secret";
+            UI.Set(again, "playerPath", Stub.PlayerExe);
+            UI.Call(again, "StartVR");
+            Assert.Equal("player.exe lgn=anna@example.com \"pwd=my secret\" rol=0", Stub.NextPlayerRun());
         }
     }
 
