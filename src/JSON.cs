@@ -346,7 +346,7 @@ public class JSON
                     }
                     else
                     {
-                        byteVals = new byte[] { 0, 0, 0, 0 };
+                        byteVals = new byte[] { 0, 0, 0, 255 };      // для RGB альфа непрозрачная
                         for (int i = 0; i < jarrCount; ++i)
                         {
                             var rgbVal = JsonArr_GetInt32(jarr, i);

@@ -84,7 +84,7 @@ public class LibraryTests
     [Fact]
     public void JsonRgba_ThreeAndFourColours_WrongCountMissingAndWrongTypeGiveWhite()
     {
-        Assert.Equal(new byte[] { 10, 20, 30, 0 }, JSON.JsonDic_GetByteRGBA(Doc, "rgb"));
+        Assert.Equal(new byte[] { 10, 20, 30, 255 }, JSON.JsonDic_GetByteRGBA(Doc, "rgb"));
         Assert.Equal(new byte[] { 1, 2, 3, 4 }, JSON.JsonDic_GetByteRGBA(Doc, "rgba"));
         var white = new byte[] { 255, 255, 255, 255 };
         Assert.Equal(white, JSON.JsonDic_GetByteRGBA(Doc, "two"));
