@@ -44,9 +44,9 @@ public class ProgressBarEx : ProgressBar
 
     protected override void OnPaint(PaintEventArgs e)
     {
-		Rectangle rec = e.ClipRectangle;
+		Rectangle rec = ClientRectangle;     // всю полосу, даже когда перерисовывается её часть
 		e.Graphics.FillRectangle(brBack, 0, 0, rec.Width, rec.Height);
-		rec.Width = (int)((rec.Width * (double)(Value / (double)(Maximum)))) - 4;
+		rec.Width = (int)((rec.Width * (double)((Value - Minimum) / (double)(Maximum - Minimum)))) - 4;
 		rec.Height = rec.Height - 4;
 		e.Graphics.FillRectangle(brFill, 2, 2, rec.Width, rec.Height);
     }

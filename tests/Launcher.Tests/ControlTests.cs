@@ -94,14 +94,20 @@ public class ControlTests
     }
 
     [Fact]
-    public void ProgressBarEx_FillsInProportionToValue()
+    public void ProgressBarEx_FillsInProportionToValueFromMinimum_AlsoWhenPartlyRepainted()
     {
-        var pb = new ProgressBarEx { Size = new Size(104, 20), ColorFill = Color.Red, ColorBack = Color.Black, Value = 50 };
+        var pb = new ProgressBarEx { Size = new Size(104, 20), ColorFill = Color.Red, ColorBack = Color.Black, Minimum = 50, Value = 75 };
         var bmp = Draw(pb);
         Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(1, 10).ToArgb());
         Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(2, 10).ToArgb());
         Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(49, 10).ToArgb());
         Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(50, 10).ToArgb());
         Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(100, 10).ToArgb());
+
+        var part = new Bitmap(104, 20);
+        using (var g = Graphics.FromImage(part))
+            UI.Call(pb, "OnPaint", new PaintEventArgs(g, new Rectangle(60, 0, 44, 20)));
+        Assert.Equal(Color.Red.ToArgb(), part.GetPixel(49, 10).ToArgb());
+        Assert.Equal(Color.Black.ToArgb(), part.GetPixel(50, 10).ToArgb());
     }
 }
