@@ -66,7 +66,7 @@ public class DXIO
         var uint_value = (float)_rnd.Next();
         var frnd = uint_value / (float)int.MaxValue;
 
-        var rnd = (float)frnd / 0.90f;
+        var rnd = (float)frnd;
         var val = vMin + (vMax - vMin) * rnd;
 
         return val;
@@ -83,7 +83,7 @@ public class DXIO
         var uint_value = (float)_rnd.Next();
         var frnd = uint_value / (float)int.MaxValue;
 
-        var rnd = (float)frnd / 0.90f;
+        var rnd = (float)frnd;
         var val = vMin + (int)((vMax - vMin) * rnd);
 
         return val;

@@ -103,14 +103,14 @@ public class LibraryTests
     }
 
     [Fact]
-    public void GetRandomRange_StaysWithinWhatTheCodeComputes()
+    public void GetRandomRange_StaysWithinTheRange()
     {
         for (int i = 0; i < 1000; ++i)
         {
             var f = DXIO.GetRandomRangeF(2f, 4f);
-            Assert.InRange(f, 2f, 2f + 2f / 0.9f);
+            Assert.InRange(f, 2f, 4f);
             var n = DXIO.GetRandomRangeI(10, 20);
-            Assert.InRange(n, 10, 10 + (int)(10 / 0.9f));
+            Assert.InRange(n, 10, 20);
         }
     }
 }
