@@ -97,7 +97,9 @@ public class CPostUpdate
     void Finish()
     {
         Log.LogT("[CPostUpdate]: Finish Task");
-		cbDone();
+		var cb = cbDone;	// Break мог уже сбросить его
+		if (cb != null)
+			cb();
 		cbDone = null;
 
         inst = null;
