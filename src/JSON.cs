@@ -1,6 +1,7 @@
 using Jayrock.Json;
 using Jayrock.Json.Conversion;
 using System;
+using System.Globalization;
 using System.Linq;
 
 public class JSON
@@ -79,7 +80,7 @@ public class JSON
     // Получить значение в формате string у переменной key в подобъекте subObjKey
     public static string JsonDic_GetSubStr(JsonObject dic, string subObjKey, string key)
     {
-        if (dic.Contains(subObjKey))
+        if (dic != null && dic.Contains(subObjKey))
         {
             var subDic = dic[subObjKey] as JsonObject;
             return JsonDic_GetStr(subDic, key);
@@ -309,7 +310,7 @@ public class JSON
                 else if (arg is string)
                 {
                     var str = arg as string;
-                    rVal = float.Parse(str);
+                    rVal = float.Parse(str, CultureInfo.InvariantCulture);
                 }
                 else
                 {
