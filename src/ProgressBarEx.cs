@@ -24,6 +24,7 @@ public class ProgressBarEx : ProgressBar
         get { return _fillColor; }
         set {
             _fillColor = value;
+            brFill.Dispose();
             brFill = new SolidBrush(_fillColor);
             Invalidate();
         }
@@ -36,6 +37,7 @@ public class ProgressBarEx : ProgressBar
         set 
         {
             _backColor = value;
+            brBack.Dispose();
             brBack = new SolidBrush(_backColor);
             Invalidate();
         }
@@ -49,6 +51,16 @@ public class ProgressBarEx : ProgressBar
 		rec.Width = (int)((rec.Width * (double)((Value - Minimum) / (double)(Maximum - Minimum)))) - 4;
 		rec.Height = rec.Height - 4;
 		e.Graphics.FillRectangle(brFill, 2, 2, rec.Width, rec.Height);
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            brFill.Dispose();
+            brBack.Dispose();
+        }
+        base.Dispose(disposing);
     }
 }
 }
