@@ -107,10 +107,13 @@ public class CTextBox : TextBox
     protected override void OnPaint(PaintEventArgs e)
 	{
 		SolidBrush brTransparent  =  new  SolidBrush(Color.Transparent);
+		SolidBrush brText = new SolidBrush(ForeColor);
 		
 		Graphics g = e.Graphics;
 		g.FillRectangle(brTransparent,0, 0, Width, Height);
-		g.DrawString(Text, fnt,new SolidBrush(ForeColor), new Point(0, 0));
+		g.DrawString(Text, fnt, brText, new Point(0, 0));
+		brTransparent.Dispose();
+		brText.Dispose();
 
 	}
 
