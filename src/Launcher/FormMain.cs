@@ -128,6 +128,8 @@ namespace Launcher {
             RegistryKey reg = OpenKey(regSoftware, "CyneRex VRPLayer");
             tbUserName.Value = LoadVal(reg, "lastUserLng");
             tbPassword.Value = Unprotect(LoadVal(reg, "lastUserPwd"));
+            reg.Close();
+            regSoftware.Close();
 
             isHaveSaveLogin = !string.IsNullOrEmpty(tbUserName.Value) && !string.IsNullOrEmpty(tbPassword.Value);
 
@@ -336,6 +338,8 @@ namespace Launcher {
             RegistryKey reg = OpenKey(regSoftware, "CyneRex VRPLayer");
             SaveVal(reg, "lastUserLng", userLgn);
             SaveVal(reg, "lastUserPwd", Protect(userPwd));
+            reg.Close();
+            regSoftware.Close();
 
             if (web.isLoginned) {
                 StartVR();
