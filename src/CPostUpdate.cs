@@ -65,7 +65,9 @@ public class CPostUpdate
 
         if (rv >= 0)
         {
-            return System.Runtime.InteropServices.Marshal.PtrToStringUni(path);
+            var s = System.Runtime.InteropServices.Marshal.PtrToStringUni(path);
+            System.Runtime.InteropServices.Marshal.FreeCoTaskMem(path);    // буфер выделила оболочка
+            return s;
         }
         Log.LogE("Unable to retrieve the known folder path. It may not be available on this system.");
         return null;
