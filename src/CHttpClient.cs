@@ -63,6 +63,10 @@ public class CHttpClient
                 Log.LogE("ReqVersion.Error: {0}", ex.Message);
                 isError = true;
             }
+            finally
+            {
+                wc.Dispose();
+            }
 		})
 		.ContinueWith(t =>
 		{
@@ -126,6 +130,10 @@ public class CHttpClient
             {
                 Log.LogE("ReqInfo.Error: {0}", ex.Message);
                 isError = true;
+            }
+            finally
+            {
+                wc.Dispose();
             }
         })
         .ContinueWith(t =>
