@@ -29,9 +29,9 @@ namespace Launcher {
             this.panelLogin = new System.Windows.Forms.Panel();
             this.labelLinkRegister = new System.Windows.Forms.LinkLabel();
             this.labelLinkForgot = new System.Windows.Forms.LinkLabel();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.panelUserName = new System.Windows.Forms.Panel();
             this.tbUserName = new Trestan.TCTextBox();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.panelPassword = new System.Windows.Forms.Panel();
             this.tbPassword = new Trestan.TCTextBox();
             this.btn_Eye = new System.Windows.Forms.Button();
             this.btnFreeTour = new System.Windows.Forms.Button();
@@ -41,7 +41,7 @@ namespace Launcher {
             this.labelLinkNewVersion = new System.Windows.Forms.LinkLabel();
             this.panelDownload = new System.Windows.Forms.Panel();
             this.lblDwl = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblDwlTitle = new System.Windows.Forms.Label();
             this.pbDwl = new Launcher.ProgressBarEx();
             this.lblVersion = new System.Windows.Forms.Label();
             this.panelNewVer = new System.Windows.Forms.Panel();
@@ -49,8 +49,8 @@ namespace Launcher {
             this.panelPostInstall = new System.Windows.Forms.Panel();
             this.lblPostInstall = new System.Windows.Forms.Label();
             this.panelLogin.SuspendLayout();
-            this.panel2.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.panelUserName.SuspendLayout();
+            this.panelPassword.SuspendLayout();
             this.panelDownload.SuspendLayout();
             this.panelNewVer.SuspendLayout();
             this.panelPostInstall.SuspendLayout();
@@ -82,8 +82,8 @@ namespace Launcher {
             this.panelLogin.BackColor = System.Drawing.Color.Transparent;
             this.panelLogin.Controls.Add(this.labelLinkRegister);
             this.panelLogin.Controls.Add(this.labelLinkForgot);
-            this.panelLogin.Controls.Add(this.panel2);
-            this.panelLogin.Controls.Add(this.panel1);
+            this.panelLogin.Controls.Add(this.panelUserName);
+            this.panelLogin.Controls.Add(this.panelPassword);
             this.panelLogin.Controls.Add(this.btn_ReqLogin);
             this.panelLogin.Controls.Add(this.btn_Eye);
             this.panelLogin.Location = new System.Drawing.Point(162, 168);
@@ -122,15 +122,15 @@ namespace Launcher {
             this.labelLinkForgot.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.labelLinkForgot.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.labelLinkForgot_LinkClicked);
             // 
-            // panel2
+            // panelUserName
             // 
-            this.panel2.BackColor = System.Drawing.Color.White;
-            this.panel2.Controls.Add(this.tbUserName);
-            this.panel2.Location = new System.Drawing.Point(18, 29);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(480, 60);
-            this.panel2.TabIndex = 13;
-            this.panel2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panel2_MouseClick);
+            this.panelUserName.BackColor = System.Drawing.Color.White;
+            this.panelUserName.Controls.Add(this.tbUserName);
+            this.panelUserName.Location = new System.Drawing.Point(18, 29);
+            this.panelUserName.Name = "panelUserName";
+            this.panelUserName.Size = new System.Drawing.Size(480, 60);
+            this.panelUserName.TabIndex = 13;
+            this.panelUserName.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panelUserName_MouseClick);
             // 
             // tbUserName
             // 
@@ -154,15 +154,15 @@ namespace Launcher {
             this.tbUserName.Text = "";
             this.tbUserName.Value = "";
             // 
-            // panel1
+            // panelPassword
             // 
-            this.panel1.BackColor = System.Drawing.Color.White;
-            this.panel1.Controls.Add(this.tbPassword);
-            this.panel1.Location = new System.Drawing.Point(18, 121);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(418, 60);
-            this.panel1.TabIndex = 12;
-            this.panel1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseClick);
+            this.panelPassword.BackColor = System.Drawing.Color.White;
+            this.panelPassword.Controls.Add(this.tbPassword);
+            this.panelPassword.Location = new System.Drawing.Point(18, 121);
+            this.panelPassword.Name = "panelPassword";
+            this.panelPassword.Size = new System.Drawing.Size(418, 60);
+            this.panelPassword.TabIndex = 12;
+            this.panelPassword.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panelPassword_MouseClick);
             // 
             // tbPassword
             // 
@@ -298,7 +298,7 @@ namespace Launcher {
             this.panelDownload.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.panelDownload.BackColor = System.Drawing.Color.Transparent;
             this.panelDownload.Controls.Add(this.lblDwl);
-            this.panelDownload.Controls.Add(this.label1);
+            this.panelDownload.Controls.Add(this.lblDwlTitle);
             this.panelDownload.Controls.Add(this.pbDwl);
             this.panelDownload.Location = new System.Drawing.Point(126, 404);
             this.panelDownload.Margin = new System.Windows.Forms.Padding(0);
@@ -316,15 +316,15 @@ namespace Launcher {
             this.lblDwl.TabIndex = 2;
             this.lblDwl.Text = "100%";
             // 
-            // label1
+            // lblDwlTitle
             // 
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label1.ForeColor = System.Drawing.Color.White;
-            this.label1.Location = new System.Drawing.Point(5, 10);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(86, 23);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "Download:";
+            this.lblDwlTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblDwlTitle.ForeColor = System.Drawing.Color.White;
+            this.lblDwlTitle.Location = new System.Drawing.Point(5, 10);
+            this.lblDwlTitle.Name = "lblDwlTitle";
+            this.lblDwlTitle.Size = new System.Drawing.Size(86, 23);
+            this.lblDwlTitle.TabIndex = 1;
+            this.lblDwlTitle.Text = "Download:";
             // 
             // pbDwl
             // 
@@ -433,8 +433,8 @@ namespace Launcher {
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.Load += new System.EventHandler(this.FormMain_Load);
             this.panelLogin.ResumeLayout(false);
-            this.panel2.ResumeLayout(false);
-            this.panel1.ResumeLayout(false);
+            this.panelUserName.ResumeLayout(false);
+            this.panelPassword.ResumeLayout(false);
             this.panelDownload.ResumeLayout(false);
             this.panelNewVer.ResumeLayout(false);
             this.panelPostInstall.ResumeLayout(false);
@@ -450,17 +450,17 @@ namespace Launcher {
         private Trestan.TCTextBox tbPassword;
         private System.Windows.Forms.Button btnLogin;
         private System.Windows.Forms.Button btnFreeTour;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panelPassword;
         private Trestan.TCTextBox tbUserName;
         private System.Windows.Forms.LinkLabel labelLinkForgot;
         private System.Windows.Forms.Button btnBack;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.LinkLabel labelLinkRegister;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel panelUserName;
         private System.Windows.Forms.LinkLabel labelLinkNewVersion;
         private System.Windows.Forms.Panel panelDownload;
         private ProgressBarEx pbDwl;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblDwlTitle;
         private System.Windows.Forms.Label lblDwl;
         private System.Windows.Forms.Label lblVersion;
         private System.Windows.Forms.Panel panelNewVer;

@@ -140,8 +140,8 @@ namespace Launcher {
             tbPassword.PlaceHolderText = "Password";
 
 
-            panel1.BackColor = Color.FromArgb(190, 255, 255, 255);
-            panel2.BackColor = Color.FromArgb(190, 255, 255, 255);
+            panelPassword.BackColor = Color.FromArgb(190, 255, 255, 255);
+            panelUserName.BackColor = Color.FromArgb(190, 255, 255, 255);
 
             SetPanelLoginVisible(false);
         }
@@ -428,11 +428,11 @@ namespace Launcher {
             }
         }
 
-        private void panel1_MouseClick(object sender, MouseEventArgs e) {
+        private void panelPassword_MouseClick(object sender, MouseEventArgs e) {
             tbPassword.OnSelect();
         }
 
-        private void panel2_MouseClick(object sender, MouseEventArgs e) {
+        private void panelUserName_MouseClick(object sender, MouseEventArgs e) {
             tbUserName.OnSelect();
         }
 
