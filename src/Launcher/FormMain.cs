@@ -48,7 +48,7 @@ namespace Launcher {
         private string userLgn;
         private string userPwd;
 
-        private bool isShowPwn;
+        private bool isShowPwd;
 
         public FormMain() {
             InitializeComponent();
@@ -118,7 +118,7 @@ namespace Launcher {
                 isPlayerAvailable = File.Exists(playerPath);
             }
 
-            Log.LogT("isPlayerAvaible = {0}", isPlayerAvailable);
+            Log.LogT("isPlayerAvailable = {0}", isPlayerAvailable);
 
             btn_ReqLogin.Enabled = isPlayerAvailable;
             btnFreeTour.Enabled = isPlayerAvailable;
@@ -240,10 +240,10 @@ namespace Launcher {
 
 
         #region -------------------HAVE_NEW_VERSION--------
-        protected void OnReqVersion(bool isNewAviable, string newUrl) {
-            isHaveNewVer = isNewAviable;
+        protected void OnReqVersion(bool isNewAvailable, string newUrl) {
+            isHaveNewVer = isNewAvailable;
             newVersionUrl = newUrl;
-            if (isNewAviable) {
+            if (isNewAvailable) {
                 web.ReqInfo(TOnReqInfo);
             } else {
                 TOnReqInfo(false, null);
@@ -552,9 +552,9 @@ namespace Launcher {
 
 
         private void btn_Eye_Click(object sender, EventArgs e) {
-            isShowPwn = !isShowPwn;
-            btn_Eye.BackgroundImage = isShowPwn ? Properties.Resources.ui_lau_eye_1 : Properties.Resources.ui_lau_eye_0;
-            tbPassword.isUseMask = !isShowPwn;
+            isShowPwd = !isShowPwd;
+            btn_Eye.BackgroundImage = isShowPwd ? Properties.Resources.ui_lau_eye_1 : Properties.Resources.ui_lau_eye_0;
+            tbPassword.isUseMask = !isShowPwd;
             tbPassword.Invalidate();
         }
     }
