@@ -9,7 +9,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Windows.Forms;
-using Jayrock.Json;
 using Microsoft.Win32;
 
 namespace Launcher {
@@ -67,7 +66,7 @@ namespace Launcher {
 
                 imgNVRed = Properties.Resources.update_bgT;
 
-                this.Icon = (Properties.Resources.icot);
+                this.Icon = Properties.Resources.icot;
                 this.BackgroundImage = Properties.Resources.ui_launcher_main_bgT;
 
                 urlRegister = "https://calrera.example/join-now/";
@@ -85,15 +84,12 @@ namespace Launcher {
             labelLinkNewVersion.ActiveLinkColor = btnColorOver;
             labelLinkNewVersion.TabStop = false;
 
-            JsonObject dd = new JsonObject();
-
-            
             pbDwl.ColorFill = btnColorDown;
             panelDownload.Visible = false;
 
             this.TransparencyKey = SystemColors.InactiveBorder;
 
-            string playerDir = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar; ;
+            string playerDir = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar;
             playerPath = playerDir + playerFileName;
 
             InitBtn(btnLogin);
@@ -358,9 +354,7 @@ namespace Launcher {
             Object v = reg.GetValue(key, null);
             if (v == null) return null;
 
-            string s = v as string;
-
-            return s;
+            return v as string;
         }
 
         // Пароль хранится в реестре зашифрованным для текущего пользователя Windows
