@@ -97,8 +97,7 @@ public class CHttpClient
 
                 Log.LogT("CheckVer local={0} remote={1} isNewAv={2}", currVer, remoteV, isNewAvailable);
 
-                var trueStr = string.Format(patchN);
-				cbDone(isNewAvailable, trueStr);
+				cbDone(isNewAvailable, patchN);
 				return;
 			}
 		});
@@ -201,7 +200,7 @@ public class CHttpClient
     public void DownloadFile(string url, Action<bool, string> cbDone, DownloadProgressChangedEventHandler cbProgress)
 	{
         cbDownloadDone = cbDone;
-        setupFilePath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\player_setup.exe";
+        setupFilePath = Path.GetDirectoryName(Application.ExecutablePath) + "\\player_setup.exe";
 		Log.LogT("StartDownload: {0}", url);
 
         dwlClient = new WebClient();
@@ -238,7 +237,7 @@ public class CHttpClient
 
         isWaitLogin = true;
     
-        lgnClient = new System.Net.WebClient();
+        lgnClient = new WebClient();
         var site = Environment.GetEnvironmentVariable("LAUNCHER_LOGIN_HOST") ?? "https://site.example/";    // адрес сайта можно задать снаружи
         var url = site + "wp-json/vrapi/login";
         var body = Encoding.ASCII.GetBytes(string.Format("n={0}&p={1}", encLgn, encPwd));    // логин и пароль в теле POST, не в адресе
