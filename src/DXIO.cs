@@ -63,10 +63,7 @@ public class DXIO
             _rnd = new Random();
         }
 
-        var uint_value = (float)_rnd.Next();
-        var frnd = uint_value / (float)int.MaxValue;
-
-        var rnd = (float)frnd;
+        var rnd = _rnd.Next() / (float)int.MaxValue;
         var val = vMin + (vMax - vMin) * rnd;
 
         return val;
@@ -80,10 +77,7 @@ public class DXIO
             _rnd = new Random();
         }
 
-        var uint_value = (float)_rnd.Next();
-        var frnd = uint_value / (float)int.MaxValue;
-
-        var rnd = (float)frnd;
+        var rnd = _rnd.Next() / (float)int.MaxValue;
         var val = vMin + (int)((vMax - vMin) * rnd);
 
         return val;
