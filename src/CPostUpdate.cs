@@ -41,8 +41,7 @@ public class CPostUpdate
         renrivelDataPath = appDir + "player_Data\\RENRIVELData\\";
 
         {
-            var path = K_APPDPATH_T;
-            renrivelLocalPath = GetLocalLowDataPath() + path;
+            renrivelLocalPath = GetLocalLowDataPath() + K_APPDPATH_T;
         }
 
         Finish();
@@ -59,9 +58,7 @@ public class CPostUpdate
     {
         const uint KF_FLAG_DEFAULT = 0x00004000u;
 		var rfid = new Guid("{A520A1A4-1780-4FF6-BD18-167343C5AF16}");
-		var uFlags = KF_FLAG_DEFAULT;
-		var hToken = new IntPtr(0);
-		var rv = SHGetKnownFolderPath(rfid, uFlags, hToken, out IntPtr path);
+		var rv = SHGetKnownFolderPath(rfid, KF_FLAG_DEFAULT, IntPtr.Zero, out IntPtr path);
 
         if (rv >= 0)
         {
