@@ -74,7 +74,7 @@ public class CTextBox : TextBox
 
 		BackColor = Color.Transparent;
 
-        this.TextChanged += (UserControl2_OnTextChanged);
+        this.TextChanged += UserControl2_OnTextChanged;
         this.GotFocus += removePlaceHolder;
         this.LostFocus += setPlaceholder;
     }

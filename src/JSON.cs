@@ -172,8 +172,7 @@ public class JSON
                 var arg = dic[key];
                 if (arg is Boolean)
                 {
-                    var bl = (bool)arg;
-                    boolVal = bl;
+                    boolVal = (bool)arg;
                 }
                 else if (arg is string)
                 {

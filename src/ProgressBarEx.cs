@@ -48,7 +48,7 @@ public class ProgressBarEx : ProgressBar
     {
 		Rectangle rec = ClientRectangle;     // всю полосу, даже когда перерисовывается её часть
 		e.Graphics.FillRectangle(brBack, 0, 0, rec.Width, rec.Height);
-		rec.Width = (int)((rec.Width * (double)((Value - Minimum) / (double)(Maximum - Minimum)))) - 4;
+		rec.Width = (int)(rec.Width * ((Value - Minimum) / (double)(Maximum - Minimum))) - 4;
 		rec.Height = rec.Height - 4;
 		e.Graphics.FillRectangle(brFill, 2, 2, rec.Width, rec.Height);
     }
